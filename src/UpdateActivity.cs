@@ -351,6 +351,21 @@ namespace Net.Hockeyapp.Android
 		}
 #pragma warning restore 0169
 
+		[global::Android.Runtime.Register ("onClick", "(Landroid/view/View;)V", "GetOnClick_Landroid_view_View_Handler")]
+		public virtual unsafe void OnClick (global::Android.Views.View p0)
+		{
+			if (id_onClick_Landroid_view_View_ == IntPtr.Zero)
+				id_onClick_Landroid_view_View_ = JNIEnv.GetMethodID (class_ref, "onClick", "(Landroid/view/View;)V");
+			try {
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_onClick_Landroid_view_View_, new JValue (p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onClick", "(Landroid/view/View;)V"), new JValue (p0));
+			} finally {
+			}
+		}
+
 		/// <summary>
 		/// Serves Java's onCreate on a managed subclass. The Bundle argument is wrapped as borrowed
 		/// and passed to the managed OnCreate.
@@ -372,6 +387,21 @@ namespace Net.Hockeyapp.Android
 			__this.OnCreate (p0);
 		}
 #pragma warning restore 0169
+
+		[global::Android.Runtime.Register ("onCreate", "(Landroid/os/Bundle;)V", "GetOnCreate_Landroid_os_Bundle_Handler")]
+		protected override unsafe void OnCreate (global::Android.OS.Bundle p0)
+		{
+			if (id_onCreate_Landroid_os_Bundle_ == IntPtr.Zero)
+				id_onCreate_Landroid_os_Bundle_ = JNIEnv.GetMethodID (class_ref, "onCreate", "(Landroid/os/Bundle;)V");
+			try {
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_onCreate_Landroid_os_Bundle_, new JValue (p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onCreate", "(Landroid/os/Bundle;)V"), new JValue (p0));
+			} finally {
+			}
+		}
 
 		static Delegate cb_startDownloadTask;
 #pragma warning disable 0169
@@ -431,6 +461,23 @@ namespace Net.Hockeyapp.Android
 			__this.StartDownloadTask (p0);
 		}
 #pragma warning restore 0169
+
+		[global::Android.Runtime.Register ("startDownloadTask", "(Ljava/lang/String;)V", "GetStartDownloadTask_Ljava_lang_String_Handler")]
+		protected virtual unsafe void StartDownloadTask (string p0)
+		{
+			if (id_startDownloadTask_Ljava_lang_String_ == IntPtr.Zero)
+				id_startDownloadTask_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "startDownloadTask", "(Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_startDownloadTask_Ljava_lang_String_, new JValue (native_p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "startDownloadTask", "(Ljava/lang/String;)V"), new JValue (native_p0));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
 
 		[global::Android.Runtime.Register ("versionHelper")]
 		protected global::Net.Hockeyapp.Android.Utils.VersionHelper VersionHelper {

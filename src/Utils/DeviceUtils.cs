@@ -91,6 +91,21 @@ namespace Net.Hockeyapp.Android.Utils {
 
 		static IntPtr id_getAppName_Landroid_content_Context_;
 
+		[Register ("getAppName", "(Landroid/content/Context;)Ljava/lang/String;", "GetGetAppName_Landroid_content_Context_Handler")]
+		public virtual unsafe string GetAppName (global::Android.Content.Context p0)
+		{
+			if (id_getAppName_Landroid_content_Context_ == IntPtr.Zero)
+				id_getAppName_Landroid_content_Context_ = JNIEnv.GetMethodID (class_ref, "getAppName", "(Landroid/content/Context;)Ljava/lang/String;");
+			try {
+
+				if (GetType () == ThresholdType)
+					return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getAppName_Landroid_content_Context_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+				else
+					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getAppName", "(Landroid/content/Context;)Ljava/lang/String;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
+
 		/// <summary>
 		/// Delegate for Java calls of getCurrentVersionCode(Context). Its Func returns int to match
 		/// the Java int result.
@@ -118,6 +133,21 @@ namespace Net.Hockeyapp.Android.Utils {
 #pragma warning restore 0169
 
 		static IntPtr id_getCurrentVersionCode_Landroid_content_Context_;
+
+		[Register ("getCurrentVersionCode", "(Landroid/content/Context;)I", "GetGetCurrentVersionCode_Landroid_content_Context_Handler")]
+		public virtual unsafe int GetCurrentVersionCode (global::Android.Content.Context p0)
+		{
+			if (id_getCurrentVersionCode_Landroid_content_Context_ == IntPtr.Zero)
+				id_getCurrentVersionCode_Landroid_content_Context_ = JNIEnv.GetMethodID (class_ref, "getCurrentVersionCode", "(Landroid/content/Context;)I");
+			try {
+
+				if (GetType () == ThresholdType)
+					return JNIEnv.CallIntMethod  (Handle, id_getCurrentVersionCode_Landroid_content_Context_, new JValue (p0));
+				else
+					return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getCurrentVersionCode", "(Landroid/content/Context;)I"), new JValue (p0));
+			} finally {
+			}
+		}
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='net.hockeyapp.android.utils']/class[@name='DeviceUtils.DeviceUtilsHolder']"
 		[global::Android.Runtime.Register ("net/hockeyapp/android/utils/DeviceUtils$DeviceUtilsHolder", DoNotGenerateAcw=true)]

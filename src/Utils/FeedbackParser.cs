@@ -88,6 +88,23 @@ namespace Net.Hockeyapp.Android.Utils {
 
 		static IntPtr id_parseFeedbackResponse_Ljava_lang_String_;
 
+		[Register ("parseFeedbackResponse", "(Ljava/lang/String;)Lnet/hockeyapp/android/utils/FeedbackResponse;", "GetParseFeedbackResponse_Ljava_lang_String_Handler")]
+		public virtual unsafe global::Net.Hockeyapp.Android.Utils.FeedbackResponse ParseFeedbackResponse (string p0)
+		{
+			if (id_parseFeedbackResponse_Ljava_lang_String_ == IntPtr.Zero)
+				id_parseFeedbackResponse_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "parseFeedbackResponse", "(Ljava/lang/String;)Lnet/hockeyapp/android/utils/FeedbackResponse;");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Net.Hockeyapp.Android.Utils.FeedbackResponse> (JNIEnv.CallObjectMethod  (Handle, id_parseFeedbackResponse_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::Net.Hockeyapp.Android.Utils.FeedbackResponse> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "parseFeedbackResponse", "(Ljava/lang/String;)Lnet/hockeyapp/android/utils/FeedbackResponse;"), new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
 		// Metadata.xml XPath class reference: path="/api/package[@name='net.hockeyapp.android.utils']/class[@name='FeedbackParser.FeedbackParserHolder']"
 		[global::Android.Runtime.Register ("net/hockeyapp/android/utils/FeedbackParser$FeedbackParserHolder", DoNotGenerateAcw=true)]
 		public class FeedbackParserHolder : global::Java.Lang.Object {
