@@ -14,11 +14,10 @@ using Xunit;
 public class Listener : UpdateManagerListener {
 	public readonly List<string> Heard = new ();
 	public Java.Util.Date Expiry;
-	public Type Screen = typeof (Screen), FragmentScreen = typeof (FragmentScreen);
 
 	public override Java.Util.Date ExpiryDate => Expiry;
-	public override Java.Lang.Class UpdateActivityClass => Java.Lang.Class.FromType (Screen);
-	public override Java.Lang.Class UpdateFragmentClass => Java.Lang.Class.FromType (FragmentScreen);
+	public override Java.Lang.Class UpdateActivityClass => Java.Lang.Class.FromType (typeof (Screen));
+	public override Java.Lang.Class UpdateFragmentClass => Java.Lang.Class.FromType (typeof (FragmentScreen));
 	public override bool OnBuildExpired () { Heard.Add ("expired"); return base.OnBuildExpired (); }
 	public override void OnNoUpdateAvailable () => Heard.Add ("none");
 	public override void OnUpdateAvailable () => Heard.Add ("update");
