@@ -164,12 +164,8 @@ namespace StandIn {
 			throw new InvalidOperationException ($"Java field not found: {cls.Name}.{name}");
 		}
 
-		// The object whose Fields hold the field: the instance, or the class for a static field.
-		internal static JavaObject FieldHolder (IntPtr handle, IntPtr fieldId, out string name)
-		{
-			name = fields [(int) fieldId - 1].name;
-			return Get (handle);
-		}
+		// A field's value lives in the Fields of its instance, or of its class for a static field.
+		internal static string FieldName (IntPtr fieldId) => fields [(int) fieldId - 1].name;
 
 		// A call from Java code: virtual, on the receiver's class.
 		internal static object Call (JavaObject self, string name, string signature, params object[] args) => Method (self.Class, name, signature).Body (self, args);

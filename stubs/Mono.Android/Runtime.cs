@@ -58,9 +58,9 @@ namespace Android.Runtime {
 		public static IntPtr GetFieldID (IntPtr kls, string name, string signature) => Jvm.Field (Jvm.ClassOf (kls), name);
 		public static IntPtr GetStaticFieldID (IntPtr kls, string name, string signature) => GetFieldID (kls, name, signature);
 
-		public static IntPtr GetObjectField (IntPtr jobject, IntPtr jfieldID) => Jvm.Ref (Jvm.FieldHolder (jobject, jfieldID, out var name).Fields.GetValueOrDefault (name));
+		public static IntPtr GetObjectField (IntPtr jobject, IntPtr jfieldID) => Jvm.Ref (Jvm.Get (jobject).Fields.GetValueOrDefault (Jvm.FieldName (jfieldID)));
 		public static IntPtr GetStaticObjectField (IntPtr jclass, IntPtr jfieldID) => GetObjectField (jclass, jfieldID);
-		public static void SetField (IntPtr jobject, IntPtr jfieldID, IntPtr val) => Jvm.FieldHolder (jobject, jfieldID, out var name).Fields [name] = Jvm.Get (val);
+		public static void SetField (IntPtr jobject, IntPtr jfieldID, IntPtr val) => Jvm.Get (jobject).Fields [Jvm.FieldName (jfieldID)] = Jvm.Get (val);
 
 		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => Jvm.Ref (Jvm.Call (jobject, jmethod, true, parms));
 		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => Jvm.Ref (Jvm.Call (jobject, jmethod, false, parms));
