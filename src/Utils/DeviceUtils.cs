@@ -84,8 +84,7 @@ namespace Net.Hockeyapp.Android.Utils {
 			global::Android.Content.Context p0 = global::Java.Lang.Object.GetObject<global::Android.Content.Context> (native_p0, JniHandleOwnership.DoNotTransfer);
 			// The C# string is turned into a new Java string by NewString, and that local
 			// reference is what Java receives.
-			IntPtr __ret = JNIEnv.NewString (__this.GetAppName (p0));
-			return __ret;
+			return JNIEnv.NewString (__this.GetAppName (p0));
 		}
 #pragma warning restore 0169
 
@@ -127,8 +126,7 @@ namespace Net.Hockeyapp.Android.Utils {
 			global::Net.Hockeyapp.Android.Utils.DeviceUtils __this = global::Java.Lang.Object.GetObject<global::Net.Hockeyapp.Android.Utils.DeviceUtils> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Android.Content.Context p0 = global::Java.Lang.Object.GetObject<global::Android.Content.Context> (native_p0, JniHandleOwnership.DoNotTransfer);
 			// A C# int maps straight to a Java int, so the value is returned without conversion.
-			int __ret = __this.GetCurrentVersionCode (p0);
-			return __ret;
+			return __this.GetCurrentVersionCode (p0);
 		}
 #pragma warning restore 0169
 
